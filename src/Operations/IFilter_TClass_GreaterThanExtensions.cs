@@ -33,9 +33,9 @@ namespace GaltaZa.ExpressionBuilder.Operations
                                                                               value,
                                                                               options );
 
-            // Only Connector.OR gives "or". Every other value, including a default or out-of-range
+            // Only Connector.Or gives "or". Every other value, including a default or out-of-range
             // cast, falls through to "and", so "and" is the fallback.
-            if ( connector != Connector.OR )
+            if ( connector != Connector.Or )
             {
                 // And() returns an IFilter<TClass>, which is what lets callers keep chaining
                 // conditions.
@@ -149,8 +149,8 @@ namespace GaltaZa.ExpressionBuilder.Operations
                                                                value,
                                                                options );
 
-            // As above, any value other than Connector.OR produces "and".
-            if ( connector != Connector.OR )
+            // As above, any value other than Connector.Or produces "and".
+            if ( connector != Connector.Or )
             {
                 return connection.And();
             }

@@ -32,9 +32,9 @@ namespace GaltaZa.ExpressionBuilder.Operations
                                                                 value,
                                                                 options );
 
-            // Only Connector.OR selects "or". Every other connector value, including undefined
+            // Only Connector.Or selects "or". Every other connector value, including undefined
             // ones, joins with "and".
-            if ( connector != Connector.OR )
+            if ( connector != Connector.Or )
             {
                 return connection.And();
             }
@@ -134,8 +134,8 @@ namespace GaltaZa.ExpressionBuilder.Operations
                                                                 value,
                                                                 options );
 
-            // "and" is the fallback for every connector value except Connector.OR.
-            if ( connector != Connector.OR )
+            // "and" is the fallback for every connector value except Connector.Or.
+            if ( connector != Connector.Or )
             {
                 return connection.And();
             }

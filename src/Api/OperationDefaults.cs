@@ -1,0 +1,11 @@
+namespace GaltaZa.ExpressionBuilder.Api;
+
+/// <summary>
+/// The settings an operation uses where a statement's options give none.
+/// </summary>
+public class OperationDefaults
+{
+    public Matches Match { get; init; }
+
+    public OperationNullHandler NullHandler { get; init; }
+}
